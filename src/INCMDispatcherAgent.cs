@@ -63,8 +63,7 @@ namespace Fenlalio.Communication.Library.INCMDispatcherAgent
             var doc = new XmlDocument();
             doc.LoadXml(xmlData);
 
-            // Any Method value other than this one falls through with no report added, and
-            // SendItem returns an empty list.
+            // Any Method value other than this one is answered with an error report.
             if (doc["GetAnuncio"]["Method"].InnerXml == "GetAndUpdateInternalAnnouncement")
             {
                 GetActoResult response = null;
@@ -128,6 +127,12 @@ namespace Fenlalio.Communication.Library.INCMDispatcherAgent
                     // the report.
                     this.AddErrorsToDeliveryReportList(reports, targetRecipient, ex.ToString());
                 }
+            }
+            else
+            {
+                string errorMessage = "INCM GetAnuncio method '" + doc["GetAnuncio"]["Method"].InnerXml + "' is not valid.";
+
+                this.AddErrorsToDeliveryReportList(reports, targetRecipient, errorMessage);
             }
         }
 

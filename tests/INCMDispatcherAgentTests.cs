@@ -186,9 +186,12 @@ namespace INCMDispatcherAgent.Tests
         }
 
         [Fact]
-        public void AnotherGetAnuncioMethodGetsNoReport()
+        public void AnotherGetAnuncioMethodGetsAnErrorReport()
         {
-            Assert.Empty(Send("0", GetAnuncio(NewAct("other method"), "Other")));
+            DeliveryReport report = Assert.Single(Send("0", GetAnuncio(NewAct("other method"), "Other")));
+
+            Assert.Equal(AcknowledgeTypeEnum.Error, report.AcknowledgeType);
+            Assert.Equal("INCM GetAnuncio method 'Other' is not valid.", report.ErrorMessage);
         }
     }
 }
