@@ -21,10 +21,9 @@ namespace Fenlalio.Communication.Library.INCMDispatcherAgent
             item.EventType = PETEventTypeEnum.INCM;
             List<DeliveryReport> reports = new List<DeliveryReport>();
             // Only the first recipient is served, so the returned list holds at most one report.
+            // If targetRecipients is empty, FirstOrDefault returns null and the read of its Fields
+            // below throws before any report is built.
             CommunicationAddress targetRecipient = targetRecipients.FirstOrDefault();
-            // Fields is read here only for its side effect. If targetRecipients is empty,
-            // FirstOrDefault returns null and this line throws before any report is built.
-            _ = targetRecipient.Fields;
             // Single throws unless exactly one INCMOperation field exists. That exception, like a
             // non-numeric value failing Int32.Parse below, leaves SendItem uncaught instead of
             // becoming an error report.
