@@ -180,7 +180,7 @@ namespace Fenlalio.Communication.Library.INCMDispatcherAgent
                         newAnn.Link = response.LinkForm;
                         // The notice is only saved as a draft at this stage. It becomes Active
                         // once GetAnuncio sees it published.
-                        newAnn.State = AnnouncementStateEnum.TemporarySaved; ;
+                        newAnn.State = AnnouncementStateEnum.TemporarySaved;
                         newAnn.InternalReference = internalReference;
 
                         newAnn.Persist();
